@@ -1,0 +1,12 @@
+namespace BriviDex
+{
+    public class ParameterInfoRequest
+    {
+        public string[][] values { get; set; }
+    }
+
+    public class ParameterFormulaRequest
+    {
+        public string[][] formulas { get; set; }
+    }
+}
