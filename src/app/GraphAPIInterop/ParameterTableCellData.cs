@@ -60,4 +60,19 @@ namespace BriviDex
             paramList = pd;
         }
     }
+
+    public class ConfigurationTableData
+    {
+        List<ConfigurationRowData> rowList = new List<ConfigurationRowData>();
+
+        public List<ConfigurationRowData> GetRowData()
+        {
+            return rowList;
+        }
+
+        public void SetRowData(List<ConfigurationRowData> rd)
+        {
+            rowList = rd;
+        }
+    }
 }
