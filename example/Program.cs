@@ -36,10 +36,10 @@ namespace BriviDex.Example
 
             int lastColumn = rows[0].GetParameterData().Count + 1;
             Console.WriteLine("Write back to: " + ConfigureParamInfo.GetExcelRange(1, 2, lastColumn, rows.Count + 1));
-            var values = new ParameterInfoRequest { values = rows.Select(row => new[] { row.Name }
-                .Concat(row.GetParameterData().Select(cell => cell.Value)).ToArray()).ToArray() };
-            var formulas = new ParameterFormulaRequest { formulas = rows.Select(row => new[] { row.Name }
-                .Concat(row.GetParameterData().Select(cell => cell.Formula != "" ? cell.Formula : cell.Value)).ToArray()).ToArray() };
+            Func<Func<ParameterTableCellData, string>, string[][]> body = pick => rows.Select(row => new[] { row.Name }
+                .Concat(row.GetParameterData().Select(pick)).ToArray()).ToArray();
+            var values = new ParameterInfoRequest { values = body(cell => cell.Value) };
+            var formulas = new ParameterFormulaRequest { formulas = body(cell => cell.Formula != "" ? cell.Formula : cell.Value) };
             Console.WriteLine("Values body: " + JsonConvert.SerializeObject(values));
             Console.WriteLine("Formulas body: " + JsonConvert.SerializeObject(formulas));
             host.SendChangedConfigurationTableData(OperationType.Edit, "Part1.xlsx", table);

@@ -42,12 +42,6 @@ namespace BriviDex
         public ConfigurationTableData ReceivedConfigurationTable { get; private set; }
         public SheetMetalTable ReceivedSheetMetalTable { get; private set; }
 
-        public string InstallDirectory { get; set; } = "";
-        public string ModelName { get; set; } = "Part1.SLDPRT";
-        public string SaveToLocalFileDirectory { get; set; } = "";
-        public string LocalFileOrLinkedFile { get; set; } = "";
-        public int CountOfParameters { get; set; }
-
         public bool SendChangedConfigurationTableData(OperationType opType, string onlineExcelFilename, ConfigurationTableData tableData)
         {
             ReceivedConfigurationTable = tableData;
@@ -84,11 +78,11 @@ namespace BriviDex
             return true;
         }
 
-        public string getInstallDirectory() { return InstallDirectory; }
-        public string getModelName() { return ModelName; }
-        public string getSaveToLocalFileDirectory() { return SaveToLocalFileDirectory; }
-        public string getLocalFileOrLinkedFile() { return LocalFileOrLinkedFile; }
-        public int getCountOfParameters() { return CountOfParameters; }
+        public string getInstallDirectory() { return ""; }
+        public string getModelName() { return "Part1.SLDPRT"; }
+        public string getSaveToLocalFileDirectory() { return ""; }
+        public string getLocalFileOrLinkedFile() { return ""; }
+        public int getCountOfParameters() { return 0; }
 
         public string getResourceStringFromID(int stringIDIn)
         {
