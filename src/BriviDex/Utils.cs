@@ -76,27 +76,26 @@ namespace BriviDex
 
         public static double ConvertStringToDouble(string strValue, double defaultValue = 0.0)
         {
-            double test = 0.0;
+            double value = 0.0;
             try
             {
                 string change = strValue.Replace(',', '.');
-                test = Convert.ToDouble(change, CultureInfo.InvariantCulture);
+                value = Convert.ToDouble(change, CultureInfo.InvariantCulture);
             }
-            catch (FormatException ex)
+            catch (FormatException)
             {
-                string err = ex.Message;
-                test = defaultValue;
+                value = defaultValue;
             }
             catch
             {
-                test = defaultValue;
+                value = defaultValue;
             }
-            return test;
+            return value;
         }
 
         public static List<double> ConvertStringToDoubleArray(string strValueArray, double defaultValue = 0.0)
         {
-            List<double> ConvertedoubleArray = new List<double>();
+            List<double> convertedDoubleArray = new List<double>();
             strValueArray = strValueArray.Replace(',', '.');
 
             string[] punctuation = { ";" };
@@ -105,9 +104,9 @@ namespace BriviDex
 
             for (int strCount = 0; strCount < strLength; strCount++)
             {
-                ConvertedoubleArray.Add(ConvertStringToDouble(strArray[strCount], defaultValue));
+                convertedDoubleArray.Add(ConvertStringToDouble(strArray[strCount], defaultValue));
             }
-            return ConvertedoubleArray;
+            return convertedDoubleArray;
         }
     }
 }

@@ -110,9 +110,9 @@ namespace BriviDex
             return validType;
         }
 
-        public void InitKeyWords(IExcelOnlineObjectInterface objInferface)
+        public void InitKeyWords(IExcelOnlineObjectInterface objInterface)
         {
-            if (objInferface == null)
+            if (objInterface == null)
             {
                 return;
             }
@@ -150,7 +150,7 @@ namespace BriviDex
             {
                 ResourceIDs key = keyWords.ElementAt(i).Key;
                 int keyInt = ((int)key);
-                keyWords[key] = objInferface.getResourceStringFromID(keyInt);
+                keyWords[key] = objInterface.getResourceStringFromID(keyInt);
             }
         }
 
