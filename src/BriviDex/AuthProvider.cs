@@ -37,9 +37,8 @@ namespace BriviDex
             WebRequest req = WebRequest.Create("http://google.com/");
             try
             {
-                System.Net.WebResponse resp = req.GetResponse();
+                WebResponse resp = req.GetResponse();
                 resp.Close();
-                req = null;
                 return true;
             }
             catch (WebException)

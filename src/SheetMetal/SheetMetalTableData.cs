@@ -149,8 +149,7 @@ namespace BriviDex
             for (int i = 0; i < keyWords.Keys.Count; i++)
             {
                 ResourceIDs key = keyWords.ElementAt(i).Key;
-                int keyInt = ((int)key);
-                keyWords[key] = objInterface.getResourceStringFromID(keyInt);
+                keyWords[key] = objInterface.getResourceStringFromID((int)key);
             }
         }
 
